@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public enum HeroBulletType { N, M, F, S, L, R }

@@ -40,7 +40,6 @@ public class PauseBannerScript : MonoBehaviour
     {
         Common.ChangeAudioVolume();
 
-        string soundText = Common.IsSoundOn ? "SOUND:ON" : "SOUND:OFF";
-        textSound.text = soundText;
+        textSound.text = Common.IsSoundOn ? "SOUND:ON" : "SOUND:OFF";
     }
 }
